@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Level4Completion : MonoBehaviour
+{
+	public GameObject levelcloser1;
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		// One active object finishes the lesson and saves progress 4.
+		if (levelcloser1.active == flag)
+		{
+			PlayerPrefs.SetInt("SavedLevel4", 4);
+			new WaitForSeconds(4);
+			Application.LoadLevel("lesson complete");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using Object=UnityEngine.Object;
+
+[Serializable]
+public class SceneLaunchButton : MonoBehaviour
+{
+	public Texture2D icon2;
+
+	public GameObject menugui;
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void OnGUI()
+	{
+		// Its x equals the screen width, so the button begins at the right screen edge.
+		if (GUI.Button(new Rect(Screen.width, 50, -50 + Screen.width, 75), new GUIContent("Turn On", icon2)))
+		{
+			Application.LoadLevel("420wp");
+		}
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine; using System; using System.Collections; using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using Boo.Lang;
+[System.Serializable]
+public class SeedlingTrigger : MonoBehaviour {
+	public void Start ()
+	{
+	}
+	public void OnCollisionEnter (Collision collision)
+	{
+		if(collision.gameObject.tag=="seedling"){
+			// GameObject.Find only sees active objects, so seedgrowCounter must be active or this
+			// call throws.
+			GameObject.Find( "seedgrowCounter" ).SendMessage("React");
+			audio.Play();
+			Debug.Log("Next plant form");
+			new WaitForSeconds(4);
+		}
+		
+	}
+}

@@ -1,0 +1,66 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class countdown : MonoBehaviour
+{
+	public float startTime;
+
+	public float timeRemaining;
+
+	public GameObject stoppers1;
+
+	public GameObject stoppers2;
+
+	public virtual void start()
+	{
+		startTime = 300;
+	}
+
+	public virtual void Update()
+	{
+		Countdown();
+	}
+
+	public virtual void Countdown()
+	{
+		// The countdown runs only while timeRemaining is above zero; at exactly zero nothing
+		// changes.
+		if (!(timeRemaining <= 0))
+		{
+			// Time.time counts from app start, so scene reloads do not restart the countdown.
+			timeRemaining = startTime - Time.time;
+			ShowTime();
+		}
+		else if (!(timeRemaining >= 0))
+		{
+			gameObject.SetActive(false);
+		}
+		if (!(timeRemaining >= 0))
+		{
+			timeRemaining = startTime - Time.time;
+			stoppers1.SetActive(false);
+		}
+		if (!(timeRemaining >= 0))
+		{
+			timeRemaining = startTime - Time.time;
+			stoppers2.SetActive(false);
+		}
+	}
+
+	public virtual void ShowTime()
+	{
+		int num = default(int);
+		string text = null;
+		// Only seconds within the minute show: 125 remaining displays as :05.
+		num = (int) (timeRemaining % 60);
+		text = RuntimeServices.op_Addition(":", num.ToString("D2"));
+		GetComponent<GUIText>().text = text;
+	}
+
+	public virtual void resetTimer()
+	{
+		startTime = 300;
+	}
+}
