@@ -6,7 +6,7 @@ public class RandomSoundPlayer : MonoBehaviour
 {
 	public AudioClip[] aSounds;
 
-	public virtual void OnCollision(Collision theCollision)
+	public virtual void OnCollisionEnter(Collision theCollision)
 	{
 		if (theCollision.gameObject.tag == "Player")
 		{

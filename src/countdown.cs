@@ -13,7 +13,7 @@ public class countdown : MonoBehaviour
 
 	public GameObject stoppers2;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		startTime = 300;
 	}

@@ -12,9 +12,9 @@ public class Timerscript : MonoBehaviour {
    
     }
 
-    public void ONGUI()
+    public void OnGUI()
     {
-        if (Counter < 200)
+        if (Counter > 200)
             Application.LoadLevel("main menu");
 
     }

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class PauseToggleButton : MonoBehaviour
+public class PauseToggleButton2 : MonoBehaviour
 {
 	public Texture2D icon1;
 
