@@ -36,4 +36,18 @@ public abstract class Play
 	// "field1=prefix1 ... field8=prefix8" and the eight objects it names.
 	protected static string Eight(string field, string prefix) => string.Join(" ", Enumerable.Range(1, 8).Select(i => $"{field}{i}={prefix}{i}"));
 	protected static string Objects(string prefix) => string.Concat(Enumerable.Range(1, 8).Select(i => $"object {prefix}{i}\n"));
+
+	// A lock menu: a main camera, the lock GUITextures uN/kN and level colliders 100 points apart on x.
+	protected static string LockMenu(string scene, string script, int levels, bool capital)
+	{
+		string Word(string word) => capital ? char.ToUpper(word[0]) + word[1..] : word;
+		string fields = "", objects = "";
+		for (int i = 1; i <= levels; i++)
+		{
+			string collider = Word("level") + i + Word("collider");
+			fields += $" level{i}{Word("unlocked")}=u{i} level{i}{Word("locked")}=k{i} level{i}{Word("collider")}={collider}";
+			objects += $"object u{i}\nadd u{i} GUITexture\nobject k{i}\nadd k{i} GUITexture\nobject {collider} at={i * 100},100,5\nadd {collider} Collider size=50,50,1\n";
+		}
+		return $"scene {scene}\nobject camera tag=MainCamera\nadd camera Camera\nobject menu\nadd menu {script}{fields}\n{objects}end\n";
+	}
 }
