@@ -72,7 +72,8 @@ public class Host
 
 	static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
-	static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name) ?? throw new Exception("unknown object " + name);
+	// The newest object of that name, so that a reloaded scene finds its own.
+	static GameObject Find(string name) => Engine.objects.LastOrDefault(o => o.name == name) ?? throw new Exception("unknown object " + name);
 
 	// The objects first, then the fields, so that a field may name an object made later in the scene.
 	static void Build(List<string[]> lines)

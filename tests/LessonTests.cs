@@ -39,7 +39,7 @@ public class LessonTests : Play
 		add sendButtons SendButton activateobject=seedCounter activateobject2=seedgrowCounter
 		add sendButtons SecondSendButton activateobject=seedCounter2 activateobject2=seedgrowCounter2
 
-		""" + "add plantsGrown plantsGrowning " + Eight("plant", "p") + "\n" + Objects("p") + "end\nload garden\nframes 1\n";
+		""" + "add plantsGrown plantsGrowning " + Eight("plant", "p") + "\nadd plantsGrown plantsGrowning2 " + Eight("plant", "q") + "\n" + Objects("p") + Objects("q") + "end\nload garden\nframes 1\n";
 
 	[Fact]
 	public void SeedsGrowAPlantForm()
@@ -110,8 +110,8 @@ public class LessonTests : Play
 		Assert.Equal(1, Get<SeedCounter2>("seedCounter2").seedCounter2);
 		Run("click 510 20\nframes 1\nclick 440 20\nframes 2");
 		Assert.Equal("Grow time: 3", Text("plantsGrown"));
-		Assert.True(On("p3") && On("seedgrowCounter2"));
-		Assert.False(On("p4"));
+		Assert.True(On("p3") && On("q3") && On("seedgrowCounter2"));
+		Assert.False(On("p4") || On("q4"));
 		Assert.Equal(0, Get<SeedCounter2>("seedCounter2").seedCounter2);
 	}
 
