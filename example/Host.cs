@@ -32,7 +32,7 @@ public class Host
 				sceneLines.Add(w);
 			return;
 		}
-		try
+		Try(() =>
 		{
 			switch (w[0])
 			{
@@ -57,6 +57,15 @@ public class Host
 					break;
 				default: throw new Exception("unknown command " + w[0]);
 			}
+		});
+	}
+
+	// A bad command, object, type or value prints one error line and the run goes on.
+	static void Try(Action action)
+	{
+		try
+		{
+			action();
 		}
 		catch (Exception e)
 		{
@@ -81,7 +90,7 @@ public class Host
 		var fields = new List<(Component, string)>();
 		foreach (var w in lines)
 		{
-			try
+			Try(() =>
 			{
 				if (w[0] == "object")
 					Make(w);
@@ -93,24 +102,16 @@ public class Host
 				}
 				else
 					throw new Exception("unknown command " + w[0]);
-			}
-			catch (Exception e)
-			{
-				Console.WriteLine("error: " + e.Message);
-			}
+			});
 		}
 		foreach (var (component, field) in fields)
 		{
-			try
+			Try(() =>
 			{
 				var parts = field.Split('=', 2);
 				var info = component.GetType().GetField(parts[0]) ?? throw new Exception("unknown field " + parts[0]);
 				info.SetValue(component, Value(info.FieldType, parts[1]));
-			}
-			catch (Exception e)
-			{
-				Console.WriteLine("error: " + e.Message);
-			}
+			});
 		}
 	}
 

@@ -65,9 +65,7 @@ namespace UnityEngine
 
 	public class GUIContent
 	{
-		public string text;
-		public Texture image;
-		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
+		public GUIContent(string text, Texture image) { }
 	}
 
 	public class Texture : Object

@@ -135,9 +135,8 @@ namespace UnityEngine
 				Awaken(child.gameObject);
 		}
 
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body) => Step(owner, body);
-
-		static void Step(MonoBehaviour owner, IEnumerator body)
+		// Runs a coroutine to its next yield, and keeps it while it has more.
+		internal static void Step(MonoBehaviour owner, IEnumerator body)
 		{
 			try
 			{

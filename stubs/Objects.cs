@@ -112,7 +112,7 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 
-		public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+		public void StartCoroutine(IEnumerator routine) => Engine.Step(this, routine);
 		public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)GetType().GetMethod(methodName).Invoke(this, null));
 		public void StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
 		public static void print(object message) => Debug.Log(message);
