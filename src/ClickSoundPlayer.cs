@@ -8,7 +8,7 @@ public class ClickSoundPlayer : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		if (typeof(GUI) != null)
+		if (Input.GetMouseButtonDown(0))
 		{
 			StartCoroutine(PlayAudio());
 		}

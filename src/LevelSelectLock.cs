@@ -60,8 +60,7 @@ public class LevelSelectLock : MonoBehaviour
 				level2collider.active = false;
 			}
 		}
-		// Level 2 is also opened by a stored 2; a 0 here locks it again, overriding the first
-		// check.
+		// Level 2 is also opened by a stored 2; a 0 here locks it unless level 1 opened it.
 		if (levelreached2 == 2)
 		{
 			level2unlocked.enabled = true;
@@ -70,7 +69,7 @@ public class LevelSelectLock : MonoBehaviour
 		}
 		else
 		{
-			if (levelreached2 == 0)
+			if (levelreached2 == 0 && levelreached1 != 1)
 			{
 				level2unlocked.enabled = false;
 				level2locked.enabled = true;

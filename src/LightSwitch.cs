@@ -28,14 +28,14 @@ public class LightSwitch : MonoBehaviour
 
 	public virtual void OnTriggerExit(Collider exitTrigger)
 	{
-		// Leaving by any object other than lightbox turns it back on.
+		// Any object leaving turns it off; a lightbox still inside turns it on again as it stays.
 		if (exitTrigger.gameObject.name == "lightbox")
 		{
 			lightswitchobject.active = false;
 		}
 		else
 		{
-			lightswitchobject.active = true;
+			lightswitchobject.active = false;
 		}
 	}
 

@@ -15,8 +15,8 @@ public class SceneLaunchButton : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		// Its x equals the screen width, so the button begins at the right screen edge.
-		if (GUI.Button(new Rect(Screen.width, 50, -50 + Screen.width, 75), new GUIContent("Turn On", icon2)))
+		// The button spans from x 50 to the right screen edge.
+		if (GUI.Button(new Rect(50, 50, -50 + Screen.width, 75), new GUIContent("Turn On", icon2)))
 		{
 			Application.LoadLevel("420wp");
 		}

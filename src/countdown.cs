@@ -15,7 +15,8 @@ public class countdown : MonoBehaviour
 
 	public virtual void Start()
 	{
-		startTime = 300;
+		startTime = Time.time + 300;
+		timeRemaining = 300;
 	}
 
 	public virtual void Update()
@@ -29,7 +30,7 @@ public class countdown : MonoBehaviour
 		// changes.
 		if (!(timeRemaining <= 0))
 		{
-			// Time.time counts from app start, so scene reloads do not restart the countdown.
+			// startTime is 300 seconds past the Time.time of the start or the last reset.
 			timeRemaining = startTime - Time.time;
 			ShowTime();
 		}
@@ -61,6 +62,6 @@ public class countdown : MonoBehaviour
 
 	public virtual void resetTimer()
 	{
-		startTime = 300;
+		startTime = Time.time + 300;
 	}
 }

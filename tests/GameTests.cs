@@ -102,7 +102,7 @@ public class GameTests : Play
 		Run("""
 			scene clock
 			object clock
-			add clock countdown timeRemaining=1 stoppers1=s1 stoppers2=s2
+			add clock countdown stoppers1=s1 stoppers2=s2
 			add clock GUIText
 			object s1
 			object s2
@@ -116,12 +116,12 @@ public class GameTests : Play
 			wait 6
 			""");
 		Assert.Equal(":54", Text("clock"));
-		// Even frames land on exactly zero, where the countdown changes nothing.
-		Run("wait 300");
-		Assert.Equal(":00", Text("clock"));
+		// A reload counts its 300 seconds from the load.
+		Run("load clock\nwait 6");
+		Assert.Equal(":54", Text("clock"));
+		Run("wait 293");
 		Assert.True(On("clock") && On("s1"));
-		// Time.time runs on across loads, so a new countdown is already past its end.
-		Run("load clock\nframes 3");
+		Run("wait 2");
 		Assert.False(On("clock") || On("s1") || On("s2"));
 		Assert.DoesNotContain("main menu", Run("load timer\nframes 201"));
 		Assert.Equal("TIME 200", Text("timer"));

@@ -8,13 +8,15 @@ public class MenuTests : Play
 	{
 		PlayerPrefs.SetInt("SavedLevel1", 1);
 		PlayerPrefs.SetInt("SavedLevel3", 3);
-		var log = Run(LockMenu("select", "LevelSelectLock", 4, false) + LockMenu("menu", "MenuLevelLock", 3, true) + "load select\nframes 1\nclick 200 100\nframes 1");
-		Assert.DoesNotContain("l2splash", log);
-		Assert.True(Get<GUITexture>("u1").enabled && Get<GUITexture>("u3").enabled && Get<GUITexture>("k2").enabled && Get<GUITexture>("k4").enabled);
-		Assert.False(Get<GUITexture>("u2").enabled || Get<GUITexture>("k3").enabled || Get<GUITexture>("u4").enabled);
-		Assert.True(On("level1collider") && On("level3collider"));
-		Assert.False(On("level2collider") || On("level4collider"));
-		Assert.Contains("level l3splash", Run("click 300 100\nframes 1"));
+		// Level 1 done opens level 2, though SavedLevel2 is missing; a click on locked level 4 loads nothing.
+		var log = Run(LockMenu("select", "LevelSelectLock", 4, false) + LockMenu("menu", "MenuLevelLock", 3, true) + "load select\nframes 1\nclick 400 100\nframes 1");
+		Assert.DoesNotContain("l4splash", log);
+		Assert.True(Get<GUITexture>("u1").enabled && Get<GUITexture>("u2").enabled && Get<GUITexture>("u3").enabled && Get<GUITexture>("k4").enabled);
+		Assert.False(Get<GUITexture>("k2").enabled || Get<GUITexture>("k3").enabled || Get<GUITexture>("u4").enabled);
+		Assert.True(On("level1collider") && On("level2collider") && On("level3collider"));
+		Assert.False(On("level4collider"));
+		Assert.Contains("level l2splash", Run("click 200 100\nframes 1"));
+		Assert.Contains("level l3splash", Run("load select\nframes 2\nclick 300 100\nframes 1"));
 		log = Run("load menu\nframes 1\nclick 300 100\nframes 1\nclick 200 100\nframes 1");
 		Assert.DoesNotContain("level level3", log);
 		Assert.Contains("level level2", log);
@@ -51,7 +53,7 @@ public class MenuTests : Play
 	[InlineData("LevelSelectThumbnails", 200, 260, "level mainmenusplash")]
 	[InlineData("DeveloperLinkMenu", 200, 100, "url https://")]
 	[InlineData("DeveloperLinkMenu", 200, 250, "level mainmenusplash")]
-	[InlineData("SceneLaunchButton", 810, 60, "level 420wp")]
+	[InlineData("SceneLaunchButton", 400, 60, "level 420wp")]
 	public void MenuButtonsLoadTheirScenes(string script, float x, float y, string expected) => Clicked(script, x, y, expected);
 
 	[Theory]
@@ -196,11 +198,10 @@ public class MenuTests : Play
 			load sounds
 			frames 2
 			""");
-		Assert.True(Get<AudioSource>("clicker").isPlaying);
-		Assert.False(Get<AudioSource>("box").isPlaying || Get<AudioSource>("dice").isPlaying || Get<AudioSource>("alarm").isPlaying || Get<Animation>("dancer").isPlaying);
+		Assert.False(Get<AudioSource>("clicker").isPlaying || Get<AudioSource>("box").isPlaying || Get<AudioSource>("dice").isPlaying || Get<AudioSource>("alarm").isPlaying || Get<Animation>("dancer").isPlaying);
 		Obj("stage").SetActive(true);
-		Run("collide box Player\ncollide dice Player\nmove alarm 5,0,0\nframes 1");
-		Assert.True(Get<AudioSource>("box").isPlaying && Get<AudioSource>("dice").isPlaying && Get<AudioSource>("alarm").isPlaying && Get<Animation>("dancer").isPlaying);
+		Run("click 5 5\ncollide box Player\ncollide dice Player\nmove alarm 5,0,0\nframes 1");
+		Assert.True(Get<AudioSource>("clicker").isPlaying && Get<AudioSource>("box").isPlaying && Get<AudioSource>("dice").isPlaying && Get<AudioSource>("alarm").isPlaying && Get<Animation>("dancer").isPlaying);
 		Assert.Contains(Get<AudioSource>("dice").clip.name, new[] { "a", "b", "c" });
 	}
 }

@@ -44,7 +44,7 @@ public class RuleTests : Play
 		Run("scene s\nobject switch\nadd switch LightSwitch lightswitchobject=lamp\nobject lamp\nobject lightbox\nadd lightbox Collider\nobject hand\nadd hand Collider\nend\nload s\nframes 2\nstay switch lightbox\nstay switch hand\nframes 1");
 		Assert.False(On("lamp"));
 		Run("exit switch hand\nframes 1");
-		Assert.True(On("lamp"));
+		Assert.False(On("lamp"));
 	}
 
 	[Fact]
