@@ -14,9 +14,8 @@ public class BarrelDestroyer : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision theCollision)
 	{
-		bool flag = true;
 		// The barrel is removed only while soil1 is active.
-		if (soil1.active == flag)
+		if (soil1.active)
 		{
 			if (theCollision.gameObject.name == "barrell")
 			{

@@ -9,9 +9,8 @@ public class CheckedBucketSoilTrigger : MonoBehaviour {
 	}
 	public void OnCollisionEnter (Collision collision)
 	{
-		bool status=true;
 		// Supply hits count toward bucketCounter only while soil1 is active.
-		if(soil1.active==status && collision.gameObject.tag=="supply")
+		if(soil1.active && collision.gameObject.tag=="supply")
 		{
 			GameObject.Find( "bucketCounter" ).SendMessage("React");
 			audio.Play();

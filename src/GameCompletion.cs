@@ -8,9 +8,8 @@ public class GameCompletion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Saves the same key and value as the last lesson, then loads the game complete scene.
-		if (levelcloser1.active == flag)
+		if (levelcloser1.active)
 		{
 			PlayerPrefs.SetInt("SavedLevel4", 4);
 			new WaitForSeconds(4);

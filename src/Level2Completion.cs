@@ -10,12 +10,11 @@ public class Level2Completion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Checked every frame; once both objects are active, progress 2 is saved and the scene
 		// changes.
-		if (levelcloser1.active == flag)
+		if (levelcloser1.active)
 		{
-			if (levelcloser2.active == flag)
+			if (levelcloser2.active)
 			{
 				PlayerPrefs.SetInt("SavedLevel2", 2);
 				// Creating a WaitForSeconds outside a coroutine does not delay anything, so the

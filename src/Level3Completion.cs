@@ -18,15 +18,14 @@ public class Level3Completion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// All four objects must be active together before progress 3 is saved.
-		if (levelcloser1.active == flag)
+		if (levelcloser1.active)
 		{
-			if (levelcloser2.active == flag)
+			if (levelcloser2.active)
 			{
-				if (levelcloser3.active == flag)
+				if (levelcloser3.active)
 				{
-					if (levelcloser4.active == flag)
+					if (levelcloser4.active)
 					{
 						PlayerPrefs.SetInt("SavedLevel3", 3);
 						// Not yielded, so this adds no pause before loading.

@@ -8,9 +8,8 @@ public class Level4Completion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// One active object finishes the lesson and saves progress 4.
-		if (levelcloser1.active == flag)
+		if (levelcloser1.active)
 		{
 			PlayerPrefs.SetInt("SavedLevel4", 4);
 			new WaitForSeconds(4);

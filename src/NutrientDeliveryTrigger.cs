@@ -9,10 +9,9 @@ public class NutrientDeliveryTrigger : MonoBehaviour {
 	}
 	public void OnCollisionEnter (Collision collision)
 	{
-		bool status=true;
 		// Supply hits count only while soil1 is active, so nutrients can't be added before the
 		// soil.
-		if(soil1.active==status && collision.gameObject.tag=="supply")
+		if(soil1.active && collision.gameObject.tag=="supply")
 		{
 			GameObject.Find( "nutrientCounter" ).SendMessage("React");
 			audio.Play();

@@ -11,13 +11,12 @@ public class PauseToggleButton : MonoBehaviour {
 	}
 	public void OnGUI ()
 	{
-		bool isActive=true;
 		if(GUI.Button(new Rect(10,15,100,60), new GUIContent(string.Empty,icon1)))
 		{
 			
 			// Each click flips the pause object's active state. Awake starts it hidden, so the
 			// first click shows it.
-			if(pause.active == isActive)
+			if(pause.active)
 			{
 				pause.active=false;
 			}

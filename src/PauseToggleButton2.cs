@@ -16,10 +16,9 @@ public class PauseToggleButton2 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		if (GUI.Button(new Rect(15, 70, 100, 60), new GUIContent(string.Empty, icon1)))
 		{
-			if (pause.activeSelf == flag)
+			if (pause.activeSelf)
 			{
 				pause.SetActive(false);
 			}
