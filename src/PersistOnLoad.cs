@@ -6,6 +6,6 @@ public class PersistOnLoad : MonoBehaviour {
 	public void Awake ()
 	{
 		// Survives scene loads along with its children; this works only on root objects.
-		DontDestroyOnLoad((transform.gameObject));
+		DontDestroyOnLoad(transform.gameObject);
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object=UnityEngine.Object;
 
 [Serializable]
 public class SceneLaunchButton : MonoBehaviour
@@ -16,7 +15,7 @@ public class SceneLaunchButton : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// The button spans from x 50 to the right screen edge.
-		if (GUI.Button(new Rect(50, 50, -50 + Screen.width, 75), new GUIContent("Turn On", icon2)))
+		if (GUI.Button(new Rect(50, 50, Screen.width - 50, 75), new GUIContent("Turn On", icon2)))
 		{
 			Application.LoadLevel("420wp");
 		}

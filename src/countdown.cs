@@ -52,12 +52,9 @@ public class countdown : MonoBehaviour
 
 	public virtual void ShowTime()
 	{
-		int num = default(int);
-		string text = null;
 		// Only seconds within the minute show: 125 remaining displays as :05.
-		num = (int) (timeRemaining % 60);
-		text = RuntimeServices.op_Addition(":", num.ToString("D2"));
-		GetComponent<GUIText>().text = text;
+		int seconds = (int) (timeRemaining % 60);
+		GetComponent<GUIText>().text = RuntimeServices.op_Addition(":", seconds.ToString("D2"));
 	}
 
 	public virtual void resetTimer()

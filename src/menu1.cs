@@ -106,7 +106,7 @@ public class menu1 : MonoBehaviour
 		}
 		// Exit starts at y 55 and is screen height minus 100 tall, so it ends 45 pixels above the
 		// bottom.
-		if (GUI.Button(new Rect(625, 55, 200, -100 + Screen.height), "Exit"))
+		if (GUI.Button(new Rect(625, 55, 200, Screen.height - 100), "Exit"))
 		{
 			Application.LoadLevel("main menu");
 		}

@@ -25,20 +25,20 @@ public class PauseMenu : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Each button spans the screen width minus 150 pixels on both sides.
-		if (GUI.Button(new Rect(150, 230, -300 + Screen.width, 80), "Leave Game"))
+		if (GUI.Button(new Rect(150, 230, Screen.width - 300, 80), "Leave Game"))
 		{
 			Application.LoadLevel("loadersplash");
 			// Time scale is reset so a frozen scale does not carry into the next scene.
 			Time.timeScale = 1.0f;
 			isPaused = false;
 		}
-		if (GUI.Button(new Rect(150, 130, -300 + Screen.width, 80), "Restart"))
+		if (GUI.Button(new Rect(150, 130, Screen.width - 300, 80), "Restart"))
 		{
 			Application.LoadLevel(Application.loadedLevel);
 			Time.timeScale = 1.0f;
 			isPaused = true;
 		}
-		if (GUI.Button(new Rect(150, 30, -300 + Screen.width, 80), "Continue"))
+		if (GUI.Button(new Rect(150, 30, Screen.width - 300, 80), "Continue"))
 		{
 			if (!pauseobject.active)
 			{
