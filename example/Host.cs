@@ -21,41 +21,41 @@ public class Host
 
 	public void Line(string line)
 	{
-		var w = Regex.Matches(line, "#.*|(?:\"[^\"]*\"|[^\\s\"])+").TakeWhile(m => m.Value[0] != '#').Select(m => m.Value.Replace("\"", "")).ToArray();
-		if (w.Length == 0)
+		var words = Regex.Matches(line, "#.*|(?:\"[^\"]*\"|[^\\s\"])+").TakeWhile(m => m.Value[0] != '#').Select(m => m.Value.Replace("\"", "")).ToArray();
+		if (words.Length == 0)
 			return;
 		if (sceneLines != null)
 		{
-			if (w[0] == "end")
+			if (words[0] == "end")
 				sceneLines = null;
 			else
-				sceneLines.Add(w);
+				sceneLines.Add(words);
 			return;
 		}
 		Try(() =>
 		{
-			switch (w[0])
+			switch (words[0])
 			{
 				case "scene":
 					var lines = sceneLines = new List<string[]>();
-					Engine.scenes.Add((w[1], () => Build(lines)));
+					Engine.scenes.Add((words[1], () => Build(lines)));
 					break;
-				case "load": Application.LoadLevel(w[1]); break;
-				case "frames": Frames(int.Parse(w[1])); break;
-				case "wait": Frames((int)Math.Round(Number(w[1]) / Engine.frameTime)); break;
-				case "click": Engine.Click(Number(w[1]), Number(w[2])); break;
-				case "touch": Engine.Touch(Number(w[1]), Number(w[2])); break;
-				case "type": Engine.Type(Number(w[1]), Number(w[2]), w[3]); break;
-				case "collide": Engine.Contact(Find(w[1]), Find(w[2]), "OnCollisionEnter"); break;
-				case "stay": Engine.Contact(Find(w[1]), Find(w[2]), "OnTriggerStay"); break;
-				case "exit": Engine.Contact(Find(w[1]), Find(w[2]), "OnTriggerExit"); break;
-				case "move": Find(w[1]).transform.position = (Vector3)Value(typeof(Vector3), w[2]); break;
-				case "show": Console.WriteLine(Show(Find(w[1]))); break;
+				case "load": Application.LoadLevel(words[1]); break;
+				case "frames": Frames(int.Parse(words[1])); break;
+				case "wait": Frames((int)Math.Round(Number(words[1]) / Engine.frameTime)); break;
+				case "click": Engine.Click(Number(words[1]), Number(words[2])); break;
+				case "touch": Engine.Touch(Number(words[1]), Number(words[2])); break;
+				case "type": Engine.Type(Number(words[1]), Number(words[2]), words[3]); break;
+				case "collide": Engine.Contact(Find(words[1]), Find(words[2]), "OnCollisionEnter"); break;
+				case "stay": Engine.Contact(Find(words[1]), Find(words[2]), "OnTriggerStay"); break;
+				case "exit": Engine.Contact(Find(words[1]), Find(words[2]), "OnTriggerExit"); break;
+				case "move": Find(words[1]).transform.position = (Vector3)Value(typeof(Vector3), words[2]); break;
+				case "show": Console.WriteLine(Show(Find(words[1]))); break;
 				case "prefs":
 					foreach (var pref in PlayerPrefs.saved)
 						Console.WriteLine(pref.Key + "=" + pref.Value);
 					break;
-				default: throw new Exception("unknown command " + w[0]);
+				default: throw new Exception("unknown command " + words[0]);
 			}
 		});
 	}
@@ -88,20 +88,20 @@ public class Host
 	static void Build(List<string[]> lines)
 	{
 		var fields = new List<(Component, string)>();
-		foreach (var w in lines)
+		foreach (var words in lines)
 		{
 			Try(() =>
 			{
-				if (w[0] == "object")
-					Make(w);
-				else if (w[0] == "add")
+				if (words[0] == "object")
+					Make(words);
+				else if (words[0] == "add")
 				{
-					var type = typeof(Score).Assembly.GetType(w[2]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + w[2]) ?? throw new Exception("unknown type " + w[2]);
-					var component = Find(w[1]).AddComponent(type);
-					fields.AddRange(w.Skip(3).Select(f => (component, f)));
+					var type = typeof(Score).Assembly.GetType(words[2]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + words[2]) ?? throw new Exception("unknown type " + words[2]);
+					var component = Find(words[1]).AddComponent(type);
+					fields.AddRange(words.Skip(3).Select(f => (component, f)));
 				}
 				else
-					throw new Exception("unknown command " + w[0]);
+					throw new Exception("unknown command " + words[0]);
 			});
 		}
 		foreach (var (component, field) in fields)
@@ -115,10 +115,10 @@ public class Host
 		}
 	}
 
-	static void Make(string[] w)
+	static void Make(string[] words)
 	{
-		var made = new GameObject(w[1]);
-		foreach (var option in w.Skip(2))
+		var made = new GameObject(words[1]);
+		foreach (var option in words.Skip(2))
 		{
 			var parts = option.Split('=', 2);
 			if (parts[0] == "tag")

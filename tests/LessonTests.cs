@@ -4,7 +4,7 @@ using Xunit;
 
 public class LessonTests : Play
 {
-	// The seed and send counters of jobs 1 to 3; the second growth counter starts off until its Send.
+	// The seed, growth and send counters; the second growth counter starts off until its Send.
 	static readonly string Garden = """
 		scene garden
 		object pot
