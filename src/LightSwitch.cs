@@ -29,14 +29,7 @@ public class LightSwitch : MonoBehaviour
 	public virtual void OnTriggerExit(Collider exitTrigger)
 	{
 		// Any object leaving turns it off; a lightbox still inside turns it on again as it stays.
-		if (exitTrigger.gameObject.name == "lightbox")
-		{
-			lightswitchobject.active = false;
-		}
-		else
-		{
-			lightswitchobject.active = false;
-		}
+		lightswitchobject.active = false;
 	}
 
 	public virtual void Update()

@@ -15,7 +15,7 @@ public class countdown : MonoBehaviour
 
 	public virtual void Start()
 	{
-		startTime = Time.time + 300;
+		resetTimer();
 		timeRemaining = 300;
 	}
 
